@@ -82,7 +82,7 @@ public class J2534TBAuthStub : IJ2534TBAuthSvc {
     // a licence check: always refused
     public long GetPermissions(out string ExtendedPermissions, out string _ErrCode, int DeviceType, int SerialNumber) {
         ExtendedPermissions = "";
-        _ErrCode = IsRegistered(out _ErrCode, SerialNumber, DeviceType) ? "Refused" : "Not registered";
+        _ErrCode = IsRegistered(out _, SerialNumber, DeviceType) ? "Refused" : "Not registered";
         return 0;
     }
 
@@ -93,8 +93,11 @@ public class J2534TBAuthStub : IJ2534TBAuthSvc {
     }
 
     // distinct values in a column of matching cars, with the number of the first car that has it
-    ObjectIDOfint[] List(out string _ErrCode, int column, Func<string[], bool> match) => NoError(out _ErrCode) ? Enumerable.Range(0, cars.Count).Where(n => match(cars[n])).GroupBy(n => cars[n][column])
-        .Select(g => new ObjectIDOfint { ID = g.First() + 1, Value = g.Key }).ToArray() : null;
+    ObjectIDOfint[] List(out string _ErrCode, int column, Func<string[], bool> match) {
+        _ErrCode = null;
+        return Enumerable.Range(0, cars.Count).Where(n => match(cars[n])).GroupBy(n => cars[n][column])
+            .Select(g => new ObjectIDOfint { ID = g.First() + 1, Value = g.Key }).ToArray();
+    }
 
     bool Is(string[] car, int ID, int column) => car[column] == cars[ID - 1][column];
 
@@ -106,8 +109,11 @@ public class J2534TBAuthStub : IJ2534TBAuthSvc {
 
     public ObjectIDOfint[] GetSupVehicleEngineSet(out string _ErrCode, int YearID, int ManuID, int NameID) => List(out _ErrCode, 3, c => Is(c, YearID, 0) && Is(c, ManuID, 1) && Is(c, NameID, 2));
 
-    public ReportData[] GetRecallRecord(out string _ErrCode, int YearID, string YearVal, int ManufacID, int MakeID, int VehEngineID) => NoError(out _ErrCode) ? Recalls.Where(r => r[0] == YearVal && Is(r, ManufacID, 1) && Is(r, MakeID, 2))
-        .Select(r => new ReportData { Component = r[3], Summary = r[4] }).ToArray() : null;
+    public ReportData[] GetRecallRecord(out string _ErrCode, int YearID, string YearVal, int ManufacID, int MakeID, int VehEngineID) {
+        _ErrCode = null;
+        return Recalls.Where(r => r[0] == YearVal && Is(r, ManufacID, 1) && Is(r, MakeID, 2))
+            .Select(r => new ReportData { Component = r[3], Summary = r[4] }).ToArray();
+    }
 
     bool KnownCar(out string _ErrCode, int VehicleID) => VehicleID >= 1 && VehicleID <= cars.Count ? NoError(out _ErrCode) : Fail(out _ErrCode, "Unknown vehicle");
 
